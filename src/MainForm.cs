@@ -149,6 +149,8 @@ namespace Dradario.Isupos.LabelPrint
             {
                 this.central.Password = this.SettingsDb["centralPass"];
             }
+            // The status is set here on the UI thread; the worker must not touch the controls.
+            this.centralStatusLabel.Text = "Ansluter...";
             this.connectToCentralWorker.RunWorkerAsync();
         }
 
@@ -229,7 +231,6 @@ namespace Dradario.Isupos.LabelPrint
 
         private void connectToCentralWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.centralStatusLabel.Text = "Ansluter...";
             this.central.Connect();
             PingResult result = this.central.Ping();
             if (result.Status == ResultStatusEnum.Ok)

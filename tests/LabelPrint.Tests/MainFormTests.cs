@@ -72,6 +72,44 @@ namespace LabelPrint.Tests
         }
 
         [Fact]
+        public void CopiesAreEditedInTheGridAndAWrongValueIsReported()
+        {
+            using (MainForm main = Ui.Start(list))
+            {
+                DataGridView grid = Ui.Grid(main);
+                Action<string> type = value =>
+                {
+                    grid.CurrentCell = grid.Rows[1].Cells["colPrintAmount"];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = value;
+                    grid.EndEdit();
+                };
+                type("7");
+                Assert.Equal(7, main.DataFile["B2"].PrintCopies);
+                Assert.False(main.DataFile.IsSaved);
+
+                string caption = null;
+                Ui.WhenShown<Form>(box => { caption = box.Text; box.Close(); });
+                type("sju");
+                Ui.Pump(() => caption != null);
+                Assert.Equal("Fel vid datainmatning", caption);
+                Assert.Equal(7, main.DataFile["B2"].PrintCopies);
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheVersion()
+        {
+            using (MainForm main = Ui.Start())
+            {
+                string caption = null;
+                Ui.WhenShown<Form>(box => { caption = box.Text; box.Close(); });
+                Ui.Click(main, "aboutMenu");
+                Assert.Equal("Om", caption);
+            }
+        }
+
+        [Fact]
         public void ListWithADuplicateArticleNumberCannotBeOpened()
         {
             string duplicate = Path.Combine(dir, "duplicate.ISUlp");

@@ -8,7 +8,7 @@ namespace Dradario.Isupos.LabelPrint
         public DataEntry Entry { get; set; }
 
         /// <summary>
-        /// Set only for a new entry, which is added to MyParent's list on save.
+        /// The main window whose list is marked unsaved on save; a new entry is also added to it.
         /// </summary>
         public MainForm MyParent { get; set; }
 
@@ -56,9 +56,9 @@ namespace Dradario.Isupos.LabelPrint
             {
                 // An article number already in the list leaves the list as it was.
                 this.MyParent.DataFile.Add(this.Entry);
-                this.MyParent.DataFile.IsSaved = false;
                 this.MyParent.UpdateDataGrid();
             }
+            this.MyParent.DataFile.IsSaved = false;
             this.Close();
         }
     }

@@ -170,11 +170,17 @@ namespace Dradario.Isupos.LabelPrint
 
         public void SaveToFile(string filename) {
             XmlSerializer xser = new XmlSerializer(typeof(List<DataEntry>), Namespace);
-            // StreamWriter overwrites an existing file, and if Serialize throws the writer is not
-            // closed.
+            // StreamWriter overwrites an existing file; the writer is closed even if Serialize
+            // throws.
             TextWriter writer = new StreamWriter(filename);
-            xser.Serialize(writer, data.Values.ToList());
-            writer.Close();
+            try
+            {
+                xser.Serialize(writer, data.Values.ToList());
+            }
+            finally
+            {
+                writer.Close();
+            }
 
             FileInfo fi = new FileInfo(filename);
             FileName = fi.Name;

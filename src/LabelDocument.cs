@@ -400,9 +400,7 @@ namespace Dradario.Isupos.LabelPrint
 					if (node.Name.ToLower() == "cell")
 					{
 						float nextXpos = 0;
-						// Cells use the document default font, not the defaultFont changed inside
-						// this row; only line elements in the row see that change.
-						float tmpNewYpos = PrintCell(node, nPos, cursorPos, _defaultFont, e, hasHeight, height, out nextXpos);
+						float tmpNewYpos = PrintCell(node, nPos, cursorPos, defaultFont, e, hasHeight, height, out nextXpos);
 						
 						nPos = nextXpos;
 						
@@ -636,9 +634,8 @@ namespace Dradario.Isupos.LabelPrint
 			
 			string text = "";
 			
-			// Reading Fields["Barcode"] through the indexer throws if the key is missing; a null
-			// value or an empty string prints nothing.
-			if (Fields["Barcode"] != null)
+			// A missing Barcode field, a null value or an empty string prints nothing.
+			if (Fields.ContainsKey("Barcode") && Fields["Barcode"] != null)
 			{
 				text = (string)Fields["Barcode"];
 			}
@@ -711,7 +708,7 @@ namespace Dradario.Isupos.LabelPrint
 			{
 				// Centers the barcode inside the cell: with a 40 mm cell and a 30 mm barcode the
 				// indent is 5 mm. The indent attribute is then overwritten, so it only counts for
-				// left alignment, and even there it is never added to xPos.
+				// left alignment.
 				indentX = (distPos - width) / 2;
                 xPos = xPos + indentX;
 			}
@@ -719,6 +716,10 @@ namespace Dradario.Isupos.LabelPrint
 			{
 				indentX = distPos - width;
                 xPos = xPos + indentX;
+			}
+			else
+			{
+				xPos = xPos + indentX;
 			}
 
             RectangleF rectBarcode = new RectangleF(xPos, cursorPos, width, newH);
@@ -764,7 +765,10 @@ namespace Dradario.Isupos.LabelPrint
 			float diff = (lineSize / 2);
 			// Adding half the pen width keeps the whole stroke below the y position, since a pen
 			// is drawn centred on its path.
-			e.Graphics.DrawLine(new Pen(Color.Black, lineSize), xPos, cursorPos + fromTop + diff - newPos, lineWidth + xPos, cursorPos + fromTop + diff - newPos);
+			using (Pen pen = new Pen(Color.Black, lineSize))
+			{
+				e.Graphics.DrawLine(pen, xPos, cursorPos + fromTop + diff - newPos, lineWidth + xPos, cursorPos + fromTop + diff - newPos);
+			}
 			
 			// Only the line size is added, so a line advances the cursor by about 0.3 mm by
 			// default, not by a full text line.
@@ -789,10 +793,12 @@ namespace Dradario.Isupos.LabelPrint
 				// Any load or draw failure is swallowed and the image takes no height. The height
 				// counted is the image's natural size in millimetres, because it is drawn
 				// unscaled.
-				Image img = Image.FromFile(filename);
-                e.Graphics.DrawImage(img, convIndentX, cursorPos);
+				using (Image img = Image.FromFile(filename))
+				{
+					e.Graphics.DrawImage(img, convIndentX, cursorPos);
 
-				newH = img.Height / img.VerticalResolution * 25.4F;
+					newH = img.Height / img.VerticalResolution * 25.4F;
+				}
 			}
 			catch
 			{
@@ -805,9 +811,9 @@ namespace Dradario.Isupos.LabelPrint
 		{
 			string text = "";
 			
-			// Same lookup as in barcode cells: the key must exist, and a null or empty value skips
-			// the barcode.
-			if (Fields["Barcode"] != null)
+			// Same lookup as in barcode cells: a missing key, a null or an empty value skips the
+			// barcode.
+			if (Fields.ContainsKey("Barcode") && Fields["Barcode"] != null)
 			{
 				text = (string)Fields["Barcode"];
 			}

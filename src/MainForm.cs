@@ -300,6 +300,11 @@ namespace Dradario.Isupos.LabelPrint
             this.printMenu.Enabled = true;
             this.settingsMenu.Enabled = true;
             this.Cursor = Cursors.Default;
+            // A failed load leaves the list as it was, and the user is told why.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Fel vid inläsning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void closeMenu_Click(object sender, EventArgs e)
@@ -354,6 +359,7 @@ namespace Dradario.Isupos.LabelPrint
             DataEntryForm form = new DataEntryForm();
             // The dialog edits the bound entry object directly.
             form.Entry = (DataEntry)this.dataGrid.Rows[e.RowIndex].DataBoundItem;
+            form.MyParent = this;
             form.SetFields();
             form.ShowDialog();
             this.dataGrid.ClearSelection();
@@ -534,6 +540,10 @@ namespace Dradario.Isupos.LabelPrint
         private void printLabelsWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.progressForm.StopUpdate();
+            if (e.Error != null)
+            {
+                MessageBox.Show("Utskriften misslyckades.\n" + e.Error.Message, "Fel vid utskrift", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void aboutMenu_Click(object sender, EventArgs e)

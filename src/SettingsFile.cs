@@ -92,9 +92,9 @@ namespace Dradario.Isupos.LabelPrint
             xser.UnknownElement += new XmlElementEventHandler(xser_UnknownElement);
             xser.UnknownNode += new XmlNodeEventHandler(xser_UnknownNode);
             xser.UnreferencedObject += new UnreferencedObjectEventHandler(xser_UnreferencedObject);
-            // The stream is opened before the try, so a missing-permission or locked-file error
-            // escapes unwrapped; once inside, the finally always closes it.
-            var fs = new System.IO.FileStream(filename, System.IO.FileMode.Open);
+            // The stream is opened for reading only, before the try, so a missing-permission or
+            // locked-file error escapes unwrapped; once inside, the finally always closes it.
+            var fs = new System.IO.FileStream(filename, System.IO.FileMode.Open, System.IO.FileAccess.Read);
             
             try
             {
@@ -144,9 +144,15 @@ namespace Dradario.Isupos.LabelPrint
         {
             var xser = new XmlSerializer(typeof(List<SettingsEntry>), Namespace);
             var writer = new System.IO.StreamWriter(filename);
-            // Entries are written in dictionary order, without any sort.
-            xser.Serialize(writer, Data.Values.ToList());
-            writer.Close();
+            try
+            {
+                // Entries are written in dictionary order, without any sort.
+                xser.Serialize(writer, Data.Values.ToList());
+            }
+            finally
+            {
+                writer.Close();
+            }
         }
 
         public IEnumerator<SettingsEntry> GetEnumerator()

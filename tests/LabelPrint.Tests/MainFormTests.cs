@@ -116,10 +116,14 @@ namespace LabelPrint.Tests
             File.WriteAllText(duplicate, File.ReadAllText(list).Replace("<ArticleNumber>B2<", "<ArticleNumber>A1<"));
             using (MainForm main = Ui.Start(list))
             {
+                string caption = null;
+                Ui.WhenShown<Form>(box => { caption = box.Text; box.Close(); });
                 main.LoadFile(duplicate);
-                Ui.Pump(() => Ui.Idle(main));
+                Ui.Pump(() => caption != null);
+                Assert.Equal("Fel vid inläsning", caption);
                 Assert.Equal(new[] { "A1", "B2" }, Ui.Keys(main.DataFile));
                 Assert.EndsWith("[list.ISUlp]", main.Text);
+                Assert.True(Ui.Field<ToolStripMenuItem>(main, "printMenu").Enabled);
             }
         }
 
@@ -136,6 +140,9 @@ namespace LabelPrint.Tests
             Assert.Equal(new[] { "centralURL", "mainWidth" }, read.Select(s => s.Key).OrderBy(k => k));
             Assert.Equal("file:///tmp/central.ISUlp", read["centralURL"]);
             Assert.Equal("800", read.GetValue("mainWidth"));
+            // A settings file that another reader holds open is still read.
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Equal("800", new SettingsFile(path)["mainWidth"]);
 
             File.WriteAllText(path, File.ReadAllText(path).Replace("<Key>mainWidth</Key>", "<Key>mainWidth</Key><Extra>1</Extra>"));
             Assert.Equal("Kunde inte öppna filen.", Assert.Throws<Exception>(() => new SettingsFile(path)).Message);

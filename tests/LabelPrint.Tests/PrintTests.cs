@@ -41,6 +41,22 @@ namespace LabelPrint.Tests
             Assert.DoesNotContain("Salt", text);
         }
 
+        [Fact]
+        public void FailedPrintIsReported()
+        {
+            Ui.InstallTemplates();
+            string dir = Ui.TempDir();
+            Ui.UseCentral(dir, "selectedPrinter", "Saknas", "selectedTemplate", "Standard");
+            using (MainForm main = Ui.Start(Ui.ListFile(dir, "list.ISUlp", Ui.Entry("A1", "Socker"))))
+            {
+                string caption = null;
+                Ui.WhenShown<System.Windows.Forms.Form>(box => { caption = box.Text; box.Close(); });
+                Ui.Click(main, "printMenu");
+                Ui.Pump(() => caption != null);
+                Assert.Equal("Fel vid utskrift", caption);
+            }
+        }
+
         private static string PdfText(string pdf)
         {
             var start = new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
@@ -115,6 +131,12 @@ namespace LabelPrint.Tests
             Preview(label);
             Assert.Equal(string.Format("{0:0.00} kr/st", 12.5m), label.Fields["rt_price"]);
             Assert.Equal("fast", label.Fields["rt_plain"]);
+
+            // A defaultfont among the elements sets the font of the cells that follow, as of texts.
+            const string fonts = "<template><defaultfont fontsize=\"9\"/><elements><label><defaultfont fontsize=\"20\"/>{0}</label></elements></template>";
+            float text = Preview(Label(string.Format(fonts, "<text>x</text>")));
+            Assert.True(text > line);
+            Assert.Equal(text, Preview(Label(string.Format(fonts, "<row><cell>x</cell></row>"))));
         }
 
         [Fact]
@@ -125,6 +147,9 @@ namespace LabelPrint.Tests
             Assert.Equal(0f, Preview("<barcode height=\"10\"/>", ""));
             Assert.InRange(Preview("<row><cell field=\"Barcode\" height=\"10\"/></row>", "12345678"), 9.5f, 10.1f);
             Assert.Equal(0f, Preview("<barcode type=\"ean13\" height=\"10\"/>", "not digits"));
+            LabelDocument noBarcode = Label("<template><elements><label><barcode/><row><cell field=\"Barcode\"/></row></label></elements></template>");
+            noBarcode.Fields.Remove("Barcode");
+            Assert.Equal(0f, Preview(noBarcode));
         }
     }
 }

@@ -101,7 +101,7 @@ namespace Dradario.Isupos.LabelPrint
 			ValidateTemplate();
 			
 			_document = new PrintDocument();
-			_document.PrinterSettings.Copies = (short)1;
+			_document.PrinterSettings.Copies = 1;
 			_document.PrinterSettings.PrinterName = PrinterName;
 			_document.DocumentName = DocumentName;
 
@@ -187,7 +187,7 @@ namespace Dradario.Isupos.LabelPrint
 			try
 			{
 
-                //Felmeddelande ska inte visas p den här raden.
+                //Felmeddelande ska inte visas på den här raden.
                 _document.OriginAtMargins = OriginAtMargin;
 				Margins margins = new Margins(LeftMargin, RightMargin, TopMargin, BottomMargin);
 				_document.DefaultPageSettings.Margins = margins;
@@ -884,7 +884,7 @@ namespace Dradario.Isupos.LabelPrint
 		
 		#region "Barcode"
 		
-		protected Zen.Barcode.BarcodeDraw GetBarcodeDrawer(string typeName, string checksum)
+		protected BarcodeDraw GetBarcodeDrawer(string typeName, string checksum)
         {
             BarcodeDraw barcode = null;
 
@@ -981,9 +981,9 @@ namespace Dradario.Isupos.LabelPrint
 
 						// When a minimum size is given, a smaller font size is raised to it. An
 						// unparsable size keeps the default.
-						if (minSize.HasValue && size < (float)minSize.Value && minSize.HasValue)
+						if (minSize.HasValue && size < minSize.Value)
 						{
-							size = (float)minSize.Value;
+							size = minSize.Value;
 						}
                     }
                     catch
@@ -1018,9 +1018,7 @@ namespace Dradario.Isupos.LabelPrint
                 }
             }
 
-				Font newFont = new Font(name, size, style);
-
-            return newFont;
+            return new Font(name, size, style);
         }
 
         protected StringFormat GetAlign(XmlNode node, StringFormat defaultAlign)
@@ -1062,7 +1060,7 @@ namespace Dradario.Isupos.LabelPrint
 							// gives millimetres, so a width of 283 becomes 72. This overrides any
 							// earlier printarea width, but SetDefaults reads printarea after
 							// paperformat, so a printarea element wins when both exist.
-							_printWidth = float.Parse(paperSize.Width.ToString()) / 3.9305556F;
+							_printWidth = paperSize.Width / 3.9305556F;
                             return paperSize;
                         }
                     }

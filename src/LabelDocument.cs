@@ -319,12 +319,10 @@ namespace Dradario.Isupos.LabelPrint
 
             if (field1 != "" && _fields.ContainsKey(field1) && field2 != "" && _fields.ContainsKey(field2))
             {
-                object tmpval1 = _fields[field1];
-                object tmpval2 = _fields[field2];
                 // When both source fields exist, the value comes from formatting them into the
                 // stringformat. Otherwise the element's inner text is stored. The name is given an
                 // rt_ prefix so templates refer to it as rt_ plus the name.
-                fieldValue = String.Format(GetAttribute(node, "stringformat", "{0}{1}"), tmpval1, tmpval2);
+                fieldValue = String.Format(GetAttribute(node, "stringformat", "{0}{1}"), _fields[field1], _fields[field2]);
 
             }
 
@@ -648,7 +646,6 @@ namespace Dradario.Isupos.LabelPrint
 			float indentX = GetAttribute(node, "indent", 0F);
 			string typeName = GetAttribute(node, "type", "code128");
 			string checksum = GetAttribute(node, "withchecksum", "false");
-			string height = GetAttribute(node, "height", "20");
 			int resolution = GetAttribute(node, "resolution", 96);
 			int scale = GetAttribute(node, "scale", 1);
 			int tmpHeight = GetAttribute(node, "height", 20);
@@ -832,7 +829,6 @@ namespace Dradario.Isupos.LabelPrint
 			}
 			string typeName = GetAttribute(node, "type", "code128");
 			string checksum = GetAttribute(node, "withchecksum", "false");
-			string height = GetAttribute(node, "height", "20");
 			int resolution = GetAttribute(node, "resolution", 96);
 			int scale = GetAttribute(node, "scale", 1);
 			// The default height is 5 mm here, while barcode cells use 20 mm.

@@ -450,8 +450,6 @@ namespace Dradario.Isupos.LabelPrint
             // For example, template "Small" is read from StartupPath\Templates\Small.xml.
             string templatePath = Application.StartupPath + @"\Templates\" + templateName + @".xml";
 
-            string selectedPrinter = printerName;
-
             // Load our label template
             XmlDocument template = new XmlDocument();
             // If the template file is missing or is not valid XML, printing stops here without a
@@ -465,7 +463,7 @@ namespace Dradario.Isupos.LabelPrint
                 return;
             }
 
-            this.labelDocument = new LabelDocument(selectedPrinter, template, "Label");
+            this.labelDocument = new LabelDocument(printerName, template, "Label");
 
             this.progressForm = new PrintProgressForm();
             this.progressForm.StartUpdate(this);
@@ -548,7 +546,7 @@ namespace Dradario.Isupos.LabelPrint
 
         private void aboutMenu_Click(object sender, EventArgs e)
         {
-            string about = string.Format("ISUPOS Etikettutskrift\n\nVersion: 1.2.1\n");
+            string about = "ISUPOS Etikettutskrift\n\nVersion: 1.2.1\n";
             MessageBox.Show(about, "Om", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

@@ -448,33 +448,33 @@ namespace Dradario.Isupos.LabelPrint
 
             operation = operation.ToLower();
 
-            object tmp = _fields[field];
-            if (tmp == null)
+            object fieldValue = _fields[field];
+            if (fieldValue == null)
             {
                 return false;
             }
 
             // Only exact string or decimal values are compared. Strings support only eq and ne;
             // any other type or operator makes the condition false, so the row is hidden.
-            if (tmp.GetType() == typeof(string))
+            if (fieldValue.GetType() == typeof(string))
             {
                 if (operation == "eq")
                 {
-                    if ((string)tmp == value)
+                    if ((string)fieldValue == value)
                     {
                         return true;
                     }
                 }
                 else if (operation == "ne")
                 {
-                    if ((string)tmp != value)
+                    if ((string)fieldValue != value)
                     {
                         return true;
                     }
                 }
             }
 
-            if (tmp.GetType() == typeof(decimal))
+            if (fieldValue.GetType() == typeof(decimal))
             {
                 decimal tmpDecimal;
                 try
@@ -490,42 +490,42 @@ namespace Dradario.Isupos.LabelPrint
 
                 if (operation == "eq")
                 {
-                    if ((decimal)tmp == tmpDecimal)
+                    if ((decimal)fieldValue == tmpDecimal)
                     {
                         return true;
                     }
                 }
                 else if (operation == "ne")
                 {
-                    if ((decimal)tmp != tmpDecimal)
+                    if ((decimal)fieldValue != tmpDecimal)
                     {
                         return true;
                     }
                 }
                 else if (operation == "gt")
                 {
-                    if ((decimal)tmp > tmpDecimal)
+                    if ((decimal)fieldValue > tmpDecimal)
                     {
                         return true;
                     }
                 }
                 else if (operation == "lt")
                 {
-                    if ((decimal)tmp < tmpDecimal)
+                    if ((decimal)fieldValue < tmpDecimal)
                     {
                         return true;
                     }
                 }
                 else if (operation == "ge")
                 {
-                    if ((decimal)tmp >= tmpDecimal)
+                    if ((decimal)fieldValue >= tmpDecimal)
                     {
                         return true;
                     }
                 }
                 else if (operation == "le")
                 {
-                    if ((decimal)tmp <= tmpDecimal)
+                    if ((decimal)fieldValue <= tmpDecimal)
                     {
                         return true;
                     }
@@ -627,7 +627,7 @@ namespace Dradario.Isupos.LabelPrint
 		protected float PrintBarcodeCell(XmlNode node, float xPos, float cursorPos, Font defaultFont, PrintPageEventArgs e, bool hasHeight, float pHeight,  out float nextXpos)
 		{
             float width = GetAttribute(node, "width", _printWidth);
-            var currentwidht = width;
+            var cellWidth = width;
 			nextXpos = xPos + width;
 			
 			string text = "";
@@ -676,7 +676,7 @@ namespace Dradario.Isupos.LabelPrint
             width = img.Width / img.HorizontalResolution * 25.4F;
             // The cell's own width is kept as the span used for aligning the barcode, since width
             // now holds the image width.
-            distPos = currentwidht;
+            distPos = cellWidth;
             
 			
 			float diff = 0;
@@ -1122,9 +1122,9 @@ namespace Dradario.Isupos.LabelPrint
 				return defaultValue;
 			}
 			
-			string tmpDefault = GetAttribute(node, name, defaultValue.ToString());
+			string attributeValue = GetAttribute(node, name, defaultValue.ToString());
 			int tmp = defaultValue;
-			if (int.TryParse(tmpDefault, out tmp))
+			if (int.TryParse(attributeValue, out tmp))
 			{
 				return tmp;
 			}
@@ -1139,9 +1139,9 @@ namespace Dradario.Isupos.LabelPrint
 				return defaultValue;
 			}
 			
-			string tmpDefault = GetAttribute(node, name, defaultValue.ToString());
+			string attributeValue = GetAttribute(node, name, defaultValue.ToString());
 			float tmp = defaultValue;
-			if (float.TryParse(tmpDefault, out tmp))
+			if (float.TryParse(attributeValue, out tmp))
 			{
 				return tmp;
 			}

@@ -707,17 +707,12 @@ namespace Dradario.Isupos.LabelPrint
 				// indent is 5 mm. The indent attribute is then overwritten, so it only counts for
 				// left alignment.
 				indentX = (distPos - width) / 2;
-                xPos = xPos + indentX;
 			}
 			else if (align.Alignment == StringAlignment.Far)
 			{
 				indentX = distPos - width;
-                xPos = xPos + indentX;
 			}
-			else
-			{
-				xPos = xPos + indentX;
-			}
+            xPos = xPos + indentX;
 
             RectangleF rectBarcode = new RectangleF(xPos, cursorPos, width, newH);
             e.Graphics.DrawImage(img, rectBarcode);
